@@ -1,0 +1,13 @@
+namespace TELTATRA.Example.ApiProxy
+{
+    /// <summary>
+    /// Greeting proxy
+    /// </summary>
+    public interface IGreetingProxy
+    {
+        /// <summary>
+        /// Greets a name
+        /// </summary>
+        string Greet(string name);
+    }
+}

@@ -1,0 +1,9 @@
+namespace RALVAVEX.Core.Configuration
+{
+    /// <summary>
+    /// Application config
+    /// </summary>
+    public class RALVAVEXConfig
+    {
+    }
+}
